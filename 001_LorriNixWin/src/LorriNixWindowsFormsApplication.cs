@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+using DevExpress.ExpressApp.Win;
+
+namespace LorriNix.Win
+{
+	public partial class LorriNixWindowsFormsApplication : WinApplication
+	{ }
+}
