@@ -12,6 +12,7 @@ namespace LorriNix.Module {
     private string name;
     private string website;
     private string email;
+    private string shortName;
     private AgencyType agencyType;
     private bool isDefault;
     public CreditAgency(Session session) : base(session) { }
@@ -46,6 +47,14 @@ namespace LorriNix.Module {
         email = value;
         OnChanged("Email");
       }
+    }
+
+    /// <summary>
+    /// The code a new dispute looks its agency address up by: EQF, EXP or TU.
+    /// </summary>
+    public string ShortName {
+      get { return shortName; }
+      set { SetPropertyValue<string>("ShortName", ref shortName, value); }
     }
 
     public AgencyType AgencyType {

@@ -419,6 +419,7 @@ namespace LorriNix.Module {
                 agency_equifax.PhoneNumbers.Add(phone0);
 
                 agency_equifax.Website = "http://www.equifax.com";
+                agency_equifax.ShortName = "EQF";
                 agency_equifax.AgencyType = AgencyType.Equifax;
                 // All three seeded bureaus are marked as default.
                 agency_equifax.IsDefault = true;
@@ -446,6 +447,7 @@ namespace LorriNix.Module {
                 agency_experian.PhoneNumbers.Add(phone1);
 
                 agency_experian.Website = "http://www.experian.com";
+                agency_experian.ShortName = "EXP";
                 agency_experian.AgencyType = AgencyType.Experian;
                 agency_experian.IsDefault = true;
                 agency_experian.Save();
@@ -469,6 +471,7 @@ namespace LorriNix.Module {
                 agency_transunion.PhoneNumbers.Add(phone2);
 
                 agency_transunion.Website = "http://www.transunion.com";
+                agency_transunion.ShortName = "TU";
                 agency_transunion.AgencyType = AgencyType.TransUnion;
                 agency_transunion.IsDefault = true;
                 agency_transunion.Save();

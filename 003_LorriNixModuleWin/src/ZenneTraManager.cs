@@ -17,6 +17,11 @@ namespace LorriNix.Module.Win
         #endregion
 
         /// <summary>
+        /// A start argument containing this code clears the stored licence keys before the check.
+        /// </summary>
+        public const string NEW_CODE = "NEW_CODE";
+
+        /// <summary>
         /// Shared by all callers of Instance; this class does not validate it or keep it between
         /// runs.
         /// </summary>

@@ -4,14 +4,14 @@ using System.IO;
 using System.Collections.Generic;
 using System.Text;
 namespace LorriNix.Win.Properties {
-    static class EmbeddedStringDecoder {
+    static class ResourceTextReader {
         static private Dictionary<int, string> decodedStrings;
         /// <summary>
         /// Synchronized so the cache check and Add run under one lock; concurrent first lookups
         /// cannot both add the same key.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal static string GetDecodedString(int Key, int Start, int Lenght) {
+        internal static string GetResourceText(int Key, int Start, int Lenght) {
             // Results are cached under the transformed key, so each string is decoded once per
             // process.
             int Key_ = Key ^ 393429350;
@@ -70,7 +70,7 @@ namespace LorriNix.Win.Properties {
 }
 namespace LorriNix.Win.Properties { 
     /// <summary>
-    /// Same scheme as EmbeddedStringDecoder, with its own resource, masks and cache.
+    /// Same scheme as ResourceTextReader, with its own resource, masks and cache.
     /// </summary>
     static class ResourceTextDecoder{
     	static private Dictionary<int, string> decodedTexts;

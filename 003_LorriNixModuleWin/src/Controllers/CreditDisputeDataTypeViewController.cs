@@ -38,7 +38,7 @@ namespace LorriNix.Module.Win.Controllers {
 			this.CreditDisputeDataTypeReportSingleChoiceAction.SelectionDependencyType = DevExpress.ExpressApp.Actions.SelectionDependencyType.RequireSingleObject;
 			this.CreditDisputeDataTypeReportSingleChoiceAction.TargetObjectType = typeof(Client);
 			this.CreditDisputeDataTypeReportSingleChoiceAction.TargetViewId = "Client_DetailView";
-			this.CreditDisputeDataTypeReportSingleChoiceAction.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
+			this.CreditDisputeDataTypeReportSingleChoiceAction.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
 			this.CreditDisputeDataTypeReportSingleChoiceAction.Execute += new DevExpress.ExpressApp.Actions.SingleChoiceActionExecuteEventHandler(this.CreditDisputeDataTypeReportSingleChoiceAction_Execute);
 		}
 

@@ -51,8 +51,8 @@ namespace LorriNix.Module.Win.Controllers
       // 
       // SyncEventsViewController
       // 
-      this.TargetObjectType = typeof(LorriNix.Module.Client);
-      this.TargetViewId = "ClientEvent_ListView_DayView";
+      this.TargetObjectType = typeof(LorriNix.Module.ClientEvent);
+      this.TargetViewId = "ClientEvent_ListView";
       this.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
     }
     private void SyncEventsSimpleAction_Execute(object sender, SimpleActionExecuteEventArgs e)
