@@ -32,12 +32,8 @@ namespace DevExpress.ExpressApp.Actions {
 	}
 
 	public class SimpleActionExecuteEventArgs : EventArgs {
-		public SimpleActionExecuteEventArgs(IList selectedObjects, object currentObject) {
-			SelectedObjects = selectedObjects;
-			CurrentObject = currentObject;
-		}
+		public SimpleActionExecuteEventArgs(IList selectedObjects) { SelectedObjects = selectedObjects; }
 		public IList SelectedObjects { get; }
-		public object CurrentObject { get; }
 	}
 	public delegate void SimpleActionExecuteEventHandler(object sender, SimpleActionExecuteEventArgs e);
 
@@ -45,7 +41,7 @@ namespace DevExpress.ExpressApp.Actions {
 		public SimpleAction(IContainer container) : base(container) { }
 		public event SimpleActionExecuteEventHandler Execute;
 		public void DoExecute() {
-			Execute?.Invoke(this, new SimpleActionExecuteEventArgs(SelectedObjects, View?.CurrentObject));
+			Execute?.Invoke(this, new SimpleActionExecuteEventArgs(SelectedObjects));
 		}
 	}
 
@@ -54,13 +50,12 @@ namespace DevExpress.ExpressApp.Actions {
 			Caption = caption;
 			Data = data;
 		}
-		public string Caption { get; set; }
-		public object Data { get; set; }
+		public string Caption { get; }
+		public object Data { get; }
 	}
 
 	public class SingleChoiceActionExecuteEventArgs : SimpleActionExecuteEventArgs {
-		public SingleChoiceActionExecuteEventArgs(IList selectedObjects, object currentObject, ChoiceActionItem item)
-			: base(selectedObjects, currentObject) {
+		public SingleChoiceActionExecuteEventArgs(IList selectedObjects, ChoiceActionItem item) : base(selectedObjects) {
 			SelectedChoiceActionItem = item;
 		}
 		public ChoiceActionItem SelectedChoiceActionItem { get; }
@@ -79,7 +74,7 @@ namespace DevExpress.ExpressApp.Actions {
 		public event SingleChoiceActionExecuteEventHandler Execute;
 		public void DoExecute(ChoiceActionItem item) {
 			SelectedItem = item;
-			Execute?.Invoke(this, new SingleChoiceActionExecuteEventArgs(SelectedObjects, View?.CurrentObject, item));
+			Execute?.Invoke(this, new SingleChoiceActionExecuteEventArgs(SelectedObjects, item));
 		}
 	}
 }

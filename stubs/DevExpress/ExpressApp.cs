@@ -32,10 +32,6 @@ namespace DevExpress.ExpressApp.Utils {
 	public class BoolList {
 		readonly Dictionary<string, bool> items = new Dictionary<string, bool>();
 		public event EventHandler ResultValueChanged;
-		public bool this[string key] {
-			get { return !items.ContainsKey(key) || items[key]; }
-			set { SetItemValue(key, value); }
-		}
 		public void SetItemValue(string key, bool value) {
 			bool old = ResultValue;
 			items[key] = value;
@@ -77,12 +73,8 @@ namespace DevExpress.ExpressApp.Editors {
 namespace DevExpress.ExpressApp.Updating {
 	/// <summary>Seeds or upgrades data after the store is opened; run by XafApplication.Setup.</summary>
 	public abstract class ModuleUpdater {
-		protected ModuleUpdater(Session session, Version currentDBVersion) {
-			Session = session;
-			CurrentDBVersion = currentDBVersion;
-		}
+		protected ModuleUpdater(Session session, Version currentDBVersion) { Session = session; }
 		protected Session Session { get; }
-		protected Version CurrentDBVersion { get; }
 		public virtual void UpdateDatabaseAfterUpdateSchema() { }
 	}
 }
@@ -258,9 +250,7 @@ namespace DevExpress.ExpressApp {
 		public XafApplication Application { get; internal set; }
 		public Frame Frame { get; internal set; }
 		public event EventHandler Activated;
-		public event EventHandler Deactivated;
 		protected virtual void OnActivated() { Activated?.Invoke(this, EventArgs.Empty); }
-		protected virtual void OnDeactivated() { Deactivated?.Invoke(this, EventArgs.Empty); }
 		protected void RegisterActions(IContainer components) {
 			if (components != null)
 				foreach (ActionBase action in components.Components.OfType<ActionBase>()) Actions.Add(action);
@@ -270,10 +260,7 @@ namespace DevExpress.ExpressApp {
 				activated = true;
 				OnActivated();
 			}
-			else if (!Active && activated) {
-				activated = false;
-				OnDeactivated();
-			}
+			else if (!Active) activated = false;
 		}
 	}
 
@@ -292,9 +279,8 @@ namespace DevExpress.ExpressApp {
 	}
 
 	public class Frame {
-		internal Frame(XafApplication application, TemplateContext context, IEnumerable<Controller> controllers) {
+		internal Frame(XafApplication application, IEnumerable<Controller> controllers) {
 			Application = application;
-			Context = context;
 			Controllers = controllers.ToList();
 			foreach (Controller controller in Controllers) {
 				controller.Application = application;
@@ -305,7 +291,6 @@ namespace DevExpress.ExpressApp {
 			UpdateActions();
 		}
 		public XafApplication Application { get; }
-		public TemplateContext Context { get; }
 		public IList<Controller> Controllers { get; }
 		public View View { get; private set; }
 		public T GetController<T>() where T : Controller { return Controllers.OfType<T>().FirstOrDefault(); }
@@ -328,11 +313,7 @@ namespace DevExpress.ExpressApp {
 	}
 
 	public class Window : Frame {
-		internal Window(XafApplication application, TemplateContext context, IEnumerable<Controller> controllers, bool isMain)
-			: base(application, context, controllers) {
-			IsMain = isMain;
-		}
-		public bool IsMain { get; }
+		internal Window(XafApplication application, IEnumerable<Controller> controllers) : base(application, controllers) { }
 		public IFrameTemplate Template { get; set; }
 		public override void SetView(View view) {
 			base.SetView(view);
@@ -359,7 +340,7 @@ namespace DevExpress.ExpressApp {
 			ObjectSpaceProvider = new ObjectSpaceProvider(ConnectionString);
 			dataLayer = XpoDefault.GetDataLayer(ConnectionString, AutoCreateOption.DatabaseAndSchema);
 			List<Type> types = Modules.Select(m => m.GetType().Assembly).Distinct().SelectMany(a => a.GetTypes()).Where(t => t.IsPublic && !t.IsAbstract).ToList();
-			controllerTypes = types.Where(t => typeof(Controller).IsAssignableFrom(t)).ToList();
+			controllerTypes = types.Where(t => t.IsSubclassOf(typeof(Controller)) && t != typeof(ViewController) && t != typeof(WindowController)).ToList();
 			NavigationTypes = types.Where(t => t.IsDefined(typeof(DefaultClassOptionsAttribute), true)).ToList();
 			UnitOfWork unitOfWork = new UnitOfWork(dataLayer);
 			foreach (Type updaterType in types.Where(t => typeof(ModuleUpdater).IsAssignableFrom(t)))
@@ -382,13 +363,13 @@ namespace DevExpress.ExpressApp {
 
 		/// <summary>A frame with a new set of the modules' view controllers.</summary>
 		public Frame CreateFrame(TemplateContext context) {
-			return new Frame(this, context, CreateControllers(controllerTypes.Where(t => !typeof(WindowController).IsAssignableFrom(t))));
+			return new Frame(this, CreateControllers(controllerTypes.Where(t => !typeof(WindowController).IsAssignableFrom(t))));
 		}
 		/// <summary>A window with the given controllers and a new set of the modules' other ones.</summary>
 		public Window CreateWindow(TemplateContext context, ICollection<Controller> controllers, bool isMain) {
 			List<Controller> all = new List<Controller>(controllers ?? new Controller[0]);
 			all.AddRange(CreateControllers(controllerTypes.Where(t => !all.Any(c => c.GetType() == t))));
-			return new Window(this, context, all, isMain);
+			return new Window(this, all);
 		}
 		IEnumerable<Controller> CreateControllers(IEnumerable<Type> types) {
 			return types.Select(t => (Controller)Activator.CreateInstance(t)).ToList();

@@ -14,20 +14,17 @@ namespace DevExpress.Persistent.Base {
 	public sealed class DefaultClassOptionsAttribute : Attribute { }
 	[AttributeUsage(AttributeTargets.Property)]
 	public sealed class VisibleInListViewAttribute : Attribute {
-		public VisibleInListViewAttribute(bool visible) { Visible = visible; }
-		public bool Visible { get; }
+		public VisibleInListViewAttribute(bool visible) { }
 	}
 	[AttributeUsage(AttributeTargets.Property)]
 	public sealed class VisibleInLookupListViewAttribute : Attribute {
-		public VisibleInLookupListViewAttribute(bool visible) { Visible = visible; }
-		public bool Visible { get; }
+		public VisibleInLookupListViewAttribute(bool visible) { }
 	}
 	[AttributeUsage(AttributeTargets.Property)]
 	public sealed class DataSourceCriteriaAttribute : Attribute {
-		public DataSourceCriteriaAttribute(string criteria) { DataSourceCriteria = criteria; }
-		public string DataSourceCriteria { get; }
+		public DataSourceCriteriaAttribute(string criteria) { }
 	}
-	public enum ImageEditorMode { PictureEdit, DropDownPictureEdit, PopupPictureEdit }
+	public enum ImageEditorMode { PictureEdit }
 	[AttributeUsage(AttributeTargets.Property)]
 	public sealed class ImageEditorAttribute : Attribute {
 		public ImageEditorMode ListViewImageEditorMode { get; set; }

@@ -6,7 +6,7 @@ using DevExpress.ExpressApp.Editors;
 using DevExpress.XtraScheduler;
 
 namespace DevExpress.XtraScheduler {
-	public enum SchedulerViewType { Day, Week, Month, WorkWeek, Timeline }
+	public enum SchedulerViewType { Day, Month }
 
 	public class TimeOfDayInterval {
 		public TimeOfDayInterval(TimeSpan start, TimeSpan end) {

@@ -17,11 +17,7 @@ namespace DevExpress.ExpressApp.Win {
 	}
 
 	public class CreateCustomTemplateEventArgs : EventArgs {
-		public CreateCustomTemplateEventArgs(XafApplication application, TemplateContext context) {
-			Application = application;
-			Context = context;
-		}
-		public XafApplication Application { get; }
+		public CreateCustomTemplateEventArgs(TemplateContext context) { Context = context; }
 		public TemplateContext Context { get; }
 		public IFrameTemplate Template { get; set; }
 	}
@@ -43,7 +39,7 @@ namespace DevExpress.ExpressApp.Win {
 
 		/// <summary>Shows the application window's template as the main window until it closes.</summary>
 		public void Start() {
-			CreateCustomTemplateEventArgs args = new CreateCustomTemplateEventArgs(this, TemplateContext.ApplicationWindow);
+			CreateCustomTemplateEventArgs args = new CreateCustomTemplateEventArgs(TemplateContext.ApplicationWindow);
 			CreateCustomTemplate?.Invoke(this, args);
 			CustomTemplates.MainForm form = args.Template as CustomTemplates.MainForm ?? new CustomTemplates.MainForm();
 			form.SetWindow(CreateWindow(TemplateContext.ApplicationWindow, null, true));

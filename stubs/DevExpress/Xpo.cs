@@ -10,7 +10,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB;
 
 namespace DevExpress.Xpo.DB {
-	public enum AutoCreateOption { None, DatabaseAndSchema, SchemaOnly, SchemaAlreadyExists }
+	public enum AutoCreateOption { DatabaseAndSchema }
 	public enum SortingDirection { Ascending, Descending }
 }
 
@@ -33,13 +33,11 @@ namespace DevExpress.Xpo {
 	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
 	public sealed class SizeAttribute : Attribute {
 		public const int Unlimited = -1;
-		public SizeAttribute(int size) { Size = size; }
-		public int Size { get; }
+		public SizeAttribute(int size) { }
 	}
 	[AttributeUsage(AttributeTargets.Property)]
 	public sealed class ValueConverterAttribute : Attribute {
-		public ValueConverterAttribute(Type converterType) { ConverterType = converterType; }
-		public Type ConverterType { get; }
+		public ValueConverterAttribute(Type converterType) { }
 	}
 
 	public interface IDataLayer { }
@@ -203,7 +201,7 @@ namespace DevExpress.Xpo {
 			}
 		}
 		public Session Session { get; }
-		public bool IsLoading { get; internal set; }
+		internal bool IsLoading;
 		internal abstract object Key { get; }
 		internal abstract void InitKey();
 
@@ -281,14 +279,14 @@ namespace DevExpress.Xpo {
 	internal interface IOwnedList { IList OwnedItems { get; } }
 
 	/// <summary>Read anew from the session on each use, so it follows the session's objects.</summary>
-	public class XPCollection<T> : IEnumerable<T>, ICollection, IOwnedList {
+	public class XPCollection<T> : IEnumerable<T>, IOwnedList {
 		public XPCollection(Session session) : this(session, null) { }
 		public XPCollection(Session session, CriteriaOperator criteria) {
-			Session = session;
-			Criteria = criteria;
+			this.session = session;
+			this.criteria = criteria;
 		}
-		public Session Session { get; }
-		public CriteriaOperator Criteria { get; set; }
+		readonly Session session;
+		readonly CriteriaOperator criteria;
 		public SortingCollection Sorting { get; set; }
 		internal PersistentBase Owner;
 		internal PropertyInfo Partner;
@@ -296,8 +294,8 @@ namespace DevExpress.Xpo {
 		IList IOwnedList.OwnedItems { get { return Owned; } }
 
 		List<T> Items() {
-			IEnumerable<T> items = Owned ?? Session.Query(typeof(T)).Where(o => Owner != null ? ReferenceEquals(Partner.GetValue(o, null), Owner)
-				: ReferenceEquals(Criteria, null) || Criteria.Fit(o)).Cast<T>();
+			IEnumerable<T> items = Owned ?? session.Query(typeof(T)).Where(o => Owner != null ? ReferenceEquals(Partner.GetValue(o, null), Owner)
+				: ReferenceEquals(criteria, null) || criteria.Fit(o)).Cast<T>();
 			IOrderedEnumerable<T> sorted = null;
 			foreach (SortProperty sort in Sorting ?? new SortingCollection()) {
 				Func<T, object> key = o => typeof(T).GetProperty(sort.PropertyName).GetValue(o, null);
@@ -309,21 +307,17 @@ namespace DevExpress.Xpo {
 		}
 
 		public int Count { get { return Items().Count; } }
-		public T this[int index] { get { return Items()[index]; } }
 
 		/// <summary>Adding to an association points the object's reference at the owner.</summary>
 		public void Add(T item) {
 			if (Owned != null) {
 				if (!Owned.Contains(item)) Owned.Add(item);
-				if (!Session.Changed.Contains(Owner)) Session.Changed.Add(Owner);
+				if (!session.Changed.Contains(Owner)) session.Changed.Add(Owner);
 			}
 			else if (Owner != null) Partner.SetValue(item, Owner, null);
 		}
 
 		public IEnumerator<T> GetEnumerator() { return Items().GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
-		void ICollection.CopyTo(Array array, int index) { ((ICollection)Items()).CopyTo(array, index); }
-		bool ICollection.IsSynchronized { get { return false; } }
-		object ICollection.SyncRoot { get { return this; } }
 	}
 }

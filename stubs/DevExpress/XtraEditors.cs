@@ -12,20 +12,11 @@ namespace DevExpress.XtraEditors {
 		}
 
 		/// <summary>
-		/// Shows a modal XtraForm holding the text (a Label named "Message") and one SimpleButton per
-		/// result, named after it ("OK", "Cancel", "Yes", "No", ...); the icon is not drawn. Closing
-		/// the form with Close() returns DialogResult.Cancel.
+		/// Shows a modal XtraForm holding the text (a Label named "Message") and an OK button, the only
+		/// buttons this program asks for; the icon is not drawn. Closing the form with Close() returns
+		/// DialogResult.Cancel.
 		/// </summary>
 		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
-			DialogResult[] results;
-			switch (buttons) {
-				case MessageBoxButtons.OKCancel: results = new[] { DialogResult.OK, DialogResult.Cancel }; break;
-				case MessageBoxButtons.AbortRetryIgnore: results = new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore }; break;
-				case MessageBoxButtons.YesNoCancel: results = new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }; break;
-				case MessageBoxButtons.YesNo: results = new[] { DialogResult.Yes, DialogResult.No }; break;
-				case MessageBoxButtons.RetryCancel: results = new[] { DialogResult.Retry, DialogResult.Cancel }; break;
-				default: results = new[] { DialogResult.OK }; break;
-			}
 			using (XtraForm form = new XtraForm()) {
 				form.Text = caption;
 				form.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -35,21 +26,14 @@ namespace DevExpress.XtraEditors {
 				form.ShowInTaskbar = false;
 				Label label = new Label { Name = "Message", Text = text, Location = new Point(12, 12) };
 				label.Size = label.GetPreferredSize(new Size(600, 0));
-				FlowLayoutPanel bar = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
-				// Added right to left so the buttons read in the usual order; a button's DialogResult
-				// ends the modal form with that result.
-				for (int i = results.Length - 1; i >= 0; i--) {
-					SimpleButton button = new SimpleButton { Name = results[i].ToString(), Text = results[i].ToString(), DialogResult = results[i] };
-					bar.Controls.Add(button);
-					if (i == 0) form.AcceptButton = button;
-					if (results.Length == 1 || results[i] == DialogResult.Cancel) form.CancelButton = button;
-				}
-				bar.Size = bar.GetPreferredSize(Size.Empty);
-				int width = Math.Max(label.Width, bar.Width);
-				bar.Location = new Point(12 + width - bar.Width, label.Bottom + 12);
-				form.ClientSize = new Size(width + 24, bar.Bottom + 12);
+				SimpleButton ok = new SimpleButton { Name = "OK", Text = "OK", DialogResult = DialogResult.OK };
+				int width = Math.Max(label.Width, ok.Width);
+				ok.Location = new Point(12 + width - ok.Width, label.Bottom + 12);
+				form.AcceptButton = ok;
+				form.CancelButton = ok;
+				form.ClientSize = new Size(width + 24, ok.Bottom + 12);
 				form.Controls.Add(label);
-				form.Controls.Add(bar);
+				form.Controls.Add(ok);
 				return form.ShowDialog();
 			}
 		}

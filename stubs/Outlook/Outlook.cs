@@ -39,7 +39,7 @@ namespace Microsoft.Office.Interop.Outlook {
 
 	public class Items : IEnumerable<AppointmentItem> {
 		internal readonly Dictionary<string, AppointmentItem> Saved = new Dictionary<string, AppointmentItem>();
-		public object Add(object type) { return new AppointmentItem(this); }
+		public object Add(OlItemType type) { return new AppointmentItem(this); }
 		public int Count { get { return Saved.Count; } }
 		public IEnumerator<AppointmentItem> GetEnumerator() { return Saved.Values.GetEnumerator(); }
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
