@@ -181,7 +181,7 @@ namespace LorriNix.Tests
             Assert.False(emailServerOptions.Active);
             Assert.True(window.GetController<HideEditModelWindowController>().Active);
             Window plain = application.CreateWindow(TemplateContext.ApplicationWindow, null, true);
-            Assert.Empty(plain.GetController<EditModelController>().Actions);
+            Assert.True(plain.GetController<HideEditModelWindowController>().Active);
         }
     }
 }

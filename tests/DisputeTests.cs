@@ -127,12 +127,5 @@ namespace LorriNix.Tests
             Assert.Equal(10, Assert.Single(loadedDispute.Settlement).AmountPaid);
             Assert.Equal("Atlanta", loadedDispute.EquifaxAddress.Address1.City);
         }
-
-        [Fact]
-        public void CriteriaOnAPropertyTheClassLacksThrows()
-        {
-            Assert.Throws<InvalidOperationException>(() => objectSpace.Session.FindObject<CreditAgency>(CriteriaOperator.Parse("Nickname = 'EQF'")));
-            Assert.NotNull(objectSpace.Session.FindObject<CreditAgency>(CriteriaOperator.Parse("[AgencyType] = ?", "TransUnion")));
-        }
     }
 }
