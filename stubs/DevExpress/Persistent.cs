@@ -86,7 +86,6 @@ namespace DevExpress.Persistent.BaseImpl {
 		public string FirstName { get { return firstName; } set { SetPropertyValue("FirstName", ref firstName, value); } }
 		public string LastName { get { return lastName; } set { SetPropertyValue("LastName", ref lastName, value); } }
 		public string FullName { get { return Format(this, FullNameFormat); } }
-		public override string DisplayName { get { return FullName; } }
 	}
 
 	public class PhoneNumber : BaseObject {

@@ -11,7 +11,7 @@ using DevExpress.Xpo.DB;
 
 namespace DevExpress.Xpo.DB {
 	public enum AutoCreateOption { DatabaseAndSchema }
-	public enum SortingDirection { Ascending, Descending }
+	public enum SortingDirection { Ascending }
 }
 
 namespace DevExpress.Xpo.Metadata {
@@ -267,12 +267,9 @@ namespace DevExpress.Xpo {
 	}
 
 	public class SortProperty {
-		public SortProperty(string propertyName, SortingDirection direction) {
-			PropertyName = propertyName;
-			Direction = direction;
-		}
+		/// <summary>Ascending is the only direction this program sorts in.</summary>
+		public SortProperty(string propertyName, SortingDirection direction) { PropertyName = propertyName; }
 		public string PropertyName { get; }
-		public SortingDirection Direction { get; }
 	}
 	public class SortingCollection : System.Collections.ObjectModel.Collection<SortProperty> { }
 
@@ -299,9 +296,7 @@ namespace DevExpress.Xpo {
 			IOrderedEnumerable<T> sorted = null;
 			foreach (SortProperty sort in Sorting ?? new SortingCollection()) {
 				Func<T, object> key = o => typeof(T).GetProperty(sort.PropertyName).GetValue(o, null);
-				sorted = sort.Direction == SortingDirection.Ascending
-					? (sorted == null ? items.OrderBy(key) : sorted.ThenBy(key))
-					: (sorted == null ? items.OrderByDescending(key) : sorted.ThenByDescending(key));
+				sorted = sorted == null ? items.OrderBy(key) : sorted.ThenBy(key);
 			}
 			return (sorted ?? items).ToList();
 		}

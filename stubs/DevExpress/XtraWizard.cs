@@ -70,17 +70,6 @@ namespace DevExpress.XtraWizard {
 			UpdateButtons();
 		}
 
-		protected override void OnControlRemoved(ControlEventArgs e) {
-			base.OnControlRemoved(e);
-			BaseWizardPage page = e.Control as BaseWizardPage;
-			if (page == null || !pages.Remove(page)) return;
-			if (page == selectedPage) {
-				selectedPage = null;
-				SelectedPage = pages.Count > 0 ? pages[0] : null;
-			}
-			UpdateButtons();
-		}
-
 		protected override void OnLayout(LayoutEventArgs levent) {
 			base.OnLayout(levent);
 			int top = Math.Max(0, Height - BarHeight);
