@@ -104,15 +104,38 @@ namespace LorriNix.Tests
             }
         }
 
+        static string[] Captions(Form form)
+        {
+            return form.Controls.Find("actions", true).Single().Controls.Cast<Control>().Select(c => c.Text).ToArray();
+        }
+
+        static Control Content(Form form)
+        {
+            return form.Controls.Find("content", true).Single().Controls.Cast<Control>().Single();
+        }
+
+        static void Choose(Form form, string action, string item)
+        {
+            Button button = form.Controls.Find("actions", true).Single().Controls.OfType<Button>().Single(b => b.Text == action);
+            button.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+        }
+
         [Fact]
         public void MainWindowListsTheClassesAndShowsTheChosenListWithItsActions()
         {
             LorriNixWindowsFormsApplication application = TestApp.Setup();
+            DevExpress.ExpressApp.ObjectSpace objectSpace = application.CreateObjectSpace();
+            new Client(objectSpace.Session) { FirstName = "Ann", LastName = "Lee" };
+            new CreditDispute(objectSpace.Session);
+            new CreditDispute(objectSpace.Session);
+            objectSpace.CommitChanges();
             MethodInfo createTemplate = program.GetMethod("winApplication_CreateCustomTemplate", BindingFlags.NonPublic | BindingFlags.Static);
             application.CreateCustomTemplate += (EventHandler<CreateCustomTemplateEventArgs>)Delegate.CreateDelegate(typeof(EventHandler<CreateCustomTemplateEventArgs>), createTemplate);
             Type template = null;
-            string[] navigation = null, buttons = null;
-            Control grid = null;
+            string[] navigation = null, buttons = null, detailButtons = null, disputeButtons = null;
+            Control grid = null, detail = null;
+            int reports = 0;
+            string preview = null;
             application.CreateCustomTemplate += (s, e) =>
             {
                 Form form = (Form)e.Template;
@@ -122,8 +145,19 @@ namespace LorriNix.Tests
                     ListBox list = (ListBox)form.Controls.Find("navigation", true).Single();
                     navigation = list.Items.Cast<Type>().Select(t => t.Name).ToArray();
                     list.SelectedItem = typeof(Client);
-                    buttons = form.Controls.Find("actions", true).Single().Controls.Cast<Control>().Select(c => c.Text).ToArray();
-                    grid = form.Controls.Find("content", true).Single().Controls.Cast<Control>().Single();
+                    buttons = Captions(form);
+                    grid = Content(form);
+
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                    detail = Content(form);
+                    detailButtons = Captions(form);
+                    reports = form.Controls.Find("actions", true).Single().Controls.OfType<Button>().Single(b => b.Text == "Print Report").ContextMenuStrip.Items.Count;
+                    preview = TestApp.CloseDialogs(() => Choose(form, "Print Report", "Anchor - Disputes")).Single();
+
+                    list.SelectedItem = typeof(CreditDispute);
+                    disputeButtons = Captions(form);
+                    ((DataGridView)Content(form)).SelectAll();
+                    Choose(form, "Set Status", "Responded");
                     form.Close();
                 };
             };
@@ -136,6 +170,14 @@ namespace LorriNix.Tests
             Assert.DoesNotContain("Settlement", navigation);
             Assert.IsType<DataGridView>(grid);
             Assert.Equal(new[] { "New", "Reports", "Credit Web Browser" }, buttons.OrderBy(b => b != "New").ThenBy(b => b != "Reports"));
+            Assert.Equal("Lee", ((Client)((PropertyGrid)detail).SelectedObject).LastName);
+            Assert.Contains("Print Report", detailButtons);
+            Assert.Equal(40, reports);
+            Assert.StartsWith("Anchor - Disputes|", preview);
+            Assert.Contains("LastName: Lee", preview);
+            Assert.Contains("Set Dispute Reason", disputeButtons);
+            Assert.Contains("Set Last Printed Date", disputeButtons);
+            Assert.All(new XPCollection<CreditDispute>(application.CreateObjectSpace().Session), d => Assert.Equal("Responded", d.CreditDisputeStatus.Name));
         }
     }
 }

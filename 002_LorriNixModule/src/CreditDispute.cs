@@ -18,6 +18,7 @@ namespace LorriNix.Module {
     /// date, report number, reason and address for each of Equifax, Experian, TransUnion and an
     /// other agency, plus settlement terms and the audit trail.
     /// </summary>
+    [DefaultClassOptions]
     public class CreditDispute : BaseObject {
         public CreditDispute(Session session)
             : base(session) {

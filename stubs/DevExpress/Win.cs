@@ -1,6 +1,7 @@
 // Stand-in for the vendor's Windows Forms application (DevExpress.ExpressApp.Win): the splash during
-// set-up, the main window template with navigation, a grid of the chosen class and the active actions
-// as buttons, and the message for an exception. No more UI than that.
+// set-up, the main window template with navigation, a grid of the chosen class (a double-click opens a
+// row's detail view as a property grid) and the active actions as buttons, and the message for an
+// exception. No more UI than that.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -60,7 +61,7 @@ namespace DevExpress.ExpressApp.Win.SystemModule {
 }
 
 namespace DevExpress.ExpressApp.Win.CustomTemplates {
-	/// <summary>Navigation on the left, the active actions on top and the chosen class's list view.</summary>
+	/// <summary>Navigation on the left, the active actions on top and the chosen class's list view or an object's detail view.</summary>
 	public class MainForm : XtraForm, IFrameTemplate {
 		readonly ListBox navigation = new ListBox { Dock = DockStyle.Left, Width = 180, Name = "navigation", DisplayMember = "Name" };
 		readonly FlowLayoutPanel actions = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Name = "actions" };
@@ -86,10 +87,16 @@ namespace DevExpress.ExpressApp.Win.CustomTemplates {
 			ShowActions();
 		}
 
+		/// <summary>A list shows its editor's control, where a double-click on a row opens the row's detail view; a detail view shows the object's values.</summary>
 		public void SetView(View view) {
 			content.Controls.Clear();
 			view.CreateControls();
-			Control control = (view as ListView)?.Editor.Control as Control;
+			Control control = view is DetailView ? new PropertyGrid { SelectedObject = view.CurrentObject } : ((ListView)view).Editor.Control as Control;
+			DataGridView grid = control as DataGridView;
+			if (grid != null) grid.CellDoubleClick += (s, e) => {
+				if (e.RowIndex >= 0) window.SetView(window.Application.CreateDetailView(view.ObjectSpace, grid.Rows[e.RowIndex].DataBoundItem));
+			};
+			if (view is DetailView) navigation.ClearSelected();
 			if (control != null) {
 				control.Dock = DockStyle.Fill;
 				content.Controls.Add(control);
@@ -105,7 +112,7 @@ namespace DevExpress.ExpressApp.Win.CustomTemplates {
 				SingleChoiceAction choice = action as SingleChoiceAction;
 				if (simple != null) button.Click += (s, e) => Run(simple.DoExecute);
 				if (choice != null) {
-					ContextMenuStrip menu = new ContextMenuStrip();
+					ContextMenuStrip menu = button.ContextMenuStrip = new ContextMenuStrip();
 					foreach (ChoiceActionItem item in choice.Items) menu.Items.Add(item.Caption, null, (s, e) => Run(() => choice.DoExecute(item)));
 					button.Click += (s, e) => menu.Show(button, 0, button.Height);
 				}
