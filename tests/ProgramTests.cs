@@ -114,10 +114,14 @@ namespace LorriNix.Tests
             return form.Controls.Find("content", true).Single().Controls.Cast<Control>().Single();
         }
 
+        static ToolStripItemCollection Choices(Form form, string action)
+        {
+            return form.Controls.Find("actions", true).Single().Controls.OfType<Button>().Single(b => b.Text == action).ContextMenuStrip.Items;
+        }
+
         static void Choose(Form form, string action, string item)
         {
-            Button button = form.Controls.Find("actions", true).Single().Controls.OfType<Button>().Single(b => b.Text == action);
-            button.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+            Choices(form, action).Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
         }
 
         [Fact]
@@ -151,7 +155,7 @@ namespace LorriNix.Tests
                     typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
                     detail = Content(form);
                     detailButtons = Captions(form);
-                    reports = form.Controls.Find("actions", true).Single().Controls.OfType<Button>().Single(b => b.Text == "Print Report").ContextMenuStrip.Items.Count;
+                    reports = Choices(form, "Print Report").Count;
                     preview = TestApp.CloseDialogs(() => Choose(form, "Print Report", "Anchor - Disputes")).Single();
 
                     list.SelectedItem = typeof(CreditDispute);

@@ -91,16 +91,14 @@ namespace DevExpress.ExpressApp.Win.CustomTemplates {
 		public void SetView(View view) {
 			content.Controls.Clear();
 			view.CreateControls();
-			Control control = view is DetailView ? new PropertyGrid { SelectedObject = view.CurrentObject } : ((ListView)view).Editor.Control as Control;
+			Control control = view is DetailView ? new PropertyGrid { SelectedObject = view.CurrentObject } : (Control)((ListView)view).Editor.Control;
 			DataGridView grid = control as DataGridView;
 			if (grid != null) grid.CellDoubleClick += (s, e) => {
 				if (e.RowIndex >= 0) window.SetView(window.Application.CreateDetailView(view.ObjectSpace, grid.Rows[e.RowIndex].DataBoundItem));
 			};
 			if (view is DetailView) navigation.ClearSelected();
-			if (control != null) {
-				control.Dock = DockStyle.Fill;
-				content.Controls.Add(control);
-			}
+			control.Dock = DockStyle.Fill;
+			content.Controls.Add(control);
 			ShowActions();
 		}
 
