@@ -102,12 +102,15 @@ namespace LorriNix.Tests
         }
 
         [Fact]
-        public void ChangeHistoryIsEmptyWithoutAuditRecords()
+        public void ChangeHistoryListsACommittedChange()
         {
-            CreditDispute dispute = new CreditDispute(objectSpace.Session);
+            CreditDispute dispute = new CreditDispute(objectSpace.Session) { AccountNumber = "A-1" };
             objectSpace.CommitChanges();
-            Assert.NotNull(dispute.ChangeHistory);
-            Assert.Empty(dispute.ChangeHistory);
+            dispute.AccountNumber = "A-2";
+            objectSpace.CommitChanges();
+
+            CreditDispute loaded = new UnitOfWork(objectSpace.Session.DataLayer).GetObjectByKey<CreditDispute>(dispute.Oid);
+            Assert.Contains(loaded.ChangeHistory, c => c.PropertyName == "AccountNumber" && c.OldValue == "A-1" && c.NewValue == "A-2");
         }
 
         [Fact]

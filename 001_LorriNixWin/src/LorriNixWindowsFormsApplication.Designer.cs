@@ -13,6 +13,7 @@ namespace LorriNix.Win
 			// LorriNixWindowsFormsApplication
 			// 
 			this.Modules.Add(new LorriNix.Module.Win.LorriNixWindowsFormsModule());
+			this.Modules.Add(new DevExpress.ExpressApp.AuditTrail.AuditTrailModule());
 		}
 	}
 }

@@ -133,6 +133,8 @@ namespace DevExpress.ExpressApp {
 
 	public class ModuleBase : Component {
 		public List<Type> RequiredModuleTypes { get; } = new List<Type>();
+		/// <summary>Runs once the application has opened its store.</summary>
+		public virtual void Setup(XafApplication application) { }
 	}
 
 	public struct TemplateContext {
@@ -339,6 +341,7 @@ namespace DevExpress.ExpressApp {
 			if (string.IsNullOrEmpty(ConnectionString)) ConnectionString = "XpoProvider=InMemoryDataSet;Data Source=LorriNix";
 			ObjectSpaceProvider = new ObjectSpaceProvider(ConnectionString);
 			dataLayer = XpoDefault.GetDataLayer(ConnectionString, AutoCreateOption.DatabaseAndSchema);
+			foreach (ModuleBase module in Modules) module.Setup(this);
 			List<Type> types = Modules.Select(m => m.GetType().Assembly).Distinct().SelectMany(a => a.GetTypes()).Where(t => t.IsPublic && !t.IsAbstract).ToList();
 			controllerTypes = types.Where(t => t.IsSubclassOf(typeof(Controller)) && t != typeof(ViewController) && t != typeof(WindowController)).ToList();
 			NavigationTypes = types.Where(t => t.IsDefined(typeof(DefaultClassOptionsAttribute), true)).ToList();

@@ -120,17 +120,46 @@ namespace DevExpress.Persistent.BaseImpl {
 		public XPCollection<Resource> Resources { get { return GetCollection<Resource>("Resources"); } }
 	}
 
-	/// <summary>A change record of the audit trail; nothing here writes them without an audit module.</summary>
+	/// <summary>A change of one property of an object, written on commit by the audit trail module.</summary>
 	public class AuditDataItemPersistent : BaseObject {
 		Guid auditedObjectOid;
+		string propertyName, oldValue, newValue;
+		DateTime modifiedOn;
 		public AuditDataItemPersistent(Session session) : base(session) { }
 		public Guid AuditedObjectOid { get { return auditedObjectOid; } set { SetPropertyValue("AuditedObjectOid", ref auditedObjectOid, value); } }
+		public string PropertyName { get { return propertyName; } set { SetPropertyValue("PropertyName", ref propertyName, value); } }
+		public string OldValue { get { return oldValue; } set { SetPropertyValue("OldValue", ref oldValue, value); } }
+		public string NewValue { get { return newValue; } set { SetPropertyValue("NewValue", ref newValue, value); } }
+		public DateTime ModifiedOn { get { return modifiedOn; } set { SetPropertyValue("ModifiedOn", ref modifiedOn, value); } }
 	}
 
 	public class AuditedObjectWeakReference {
 		/// <summary>The records kept for the object.</summary>
 		public static IList<AuditDataItemPersistent> GetAuditTrail(Session session, BaseObject obj) {
 			return new XPCollection<AuditDataItemPersistent>(session, new BinaryOperator("AuditedObjectOid", obj.Oid)).ToList();
+		}
+	}
+}
+
+namespace DevExpress.ExpressApp.AuditTrail {
+	using DevExpress.Persistent.BaseImpl;
+
+	/// <summary>Once set up, every commit to the application's store records the changed properties of the objects it saves.</summary>
+	public sealed class AuditTrailModule : ModuleBase {
+		public override void Setup(XafApplication application) {
+			((MemoryDataLayer)XpoDefault.GetDataLayer(application.ConnectionString, Xpo.DB.AutoCreateOption.DatabaseAndSchema)).Committing = Write;
+		}
+
+		/// <summary>Compares each saved object with its stored row (a new object with its type's defaults).</summary>
+		static void Write(Session session, List<PersistentBase> objects) {
+			foreach (BaseObject obj in objects.OfType<BaseObject>().Where(o => !(o is AuditDataItemPersistent)))
+				foreach (PropertyInfo p in Meta.Properties(obj.GetType())) {
+					object old = session.IsStored(obj) ? session.StoredValue(obj, p.Name) : p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null;
+					if (old is MemoryDataLayer.Ref) old = session.Load(((MemoryDataLayer.Ref)old).Key);
+					object now = p.GetValue(obj, null);
+					if (!Equals(old, now))
+						new AuditDataItemPersistent(session) { AuditedObjectOid = obj.Oid, PropertyName = p.Name, OldValue = Convert.ToString(old), NewValue = Convert.ToString(now), ModifiedOn = DateTime.Now }.Save();
+				}
 		}
 	}
 }

@@ -47,6 +47,8 @@ namespace DevExpress.Xpo {
 		internal sealed class Row { public Type Type; public Dictionary<string, object> Values = new Dictionary<string, object>(); }
 		internal sealed class Ref { public object Key; }
 		internal readonly Dictionary<object, Row> Rows = new Dictionary<object, Row>();
+		/// <summary>Runs on each commit with the objects it is about to write.</summary>
+		internal Action<Session, List<PersistentBase>> Committing;
 		int lastIntKey;
 		internal int NextIntKey() { return ++lastIntKey; }
 
@@ -172,6 +174,7 @@ namespace DevExpress.Xpo {
 
 		/// <summary>Stores every object that was saved in this session.</summary>
 		public virtual void CommitTransaction() {
+			Store.Committing?.Invoke(this, saved.ToList());
 			foreach (PersistentBase obj in saved.ToList()) {
 				Store.Write(obj);
 				Changed.Remove(obj);
