@@ -14,13 +14,13 @@ namespace LorriNix.Tests
     {
         readonly LorriNixWindowsFormsApplication application = TestApp.Setup();
         readonly ObjectSpace objectSpace;
-        readonly Client ann;
+        readonly Client ann, bob;
 
         public ReportTests()
         {
             objectSpace = application.CreateObjectSpace();
             ann = new Client(objectSpace.Session) { FirstName = "Ann", LastName = "Lee" };
-            new Client(objectSpace.Session) { FirstName = "Bob", LastName = "Ray" };
+            bob = new Client(objectSpace.Session) { FirstName = "Bob", LastName = "Ray" };
             objectSpace.CommitChanges();
         }
 
@@ -53,6 +53,10 @@ namespace LorriNix.Tests
         public void CreditScoreReportIsListedAndPrintedFromTheClientList()
         {
             SaveReport("Scores", typeof(CreditScore));
+            new CreditScore(objectSpace.Session) { Client = ann, ReportNumber = "S-ANN" };
+            new CreditScore(objectSpace.Session) { Client = bob, ReportNumber = "S-BOB" };
+            new CreditScore(objectSpace.Session) { ReportNumber = "S-NONE" };
+            objectSpace.CommitChanges();
             ListView view = application.CreateListView(objectSpace, typeof(Client));
             Frame frame = TestApp.Show(application, view);
             view.CurrentObject = ann;
@@ -60,19 +64,29 @@ namespace LorriNix.Tests
 
             ChoiceActionItem item = Assert.Single(action.Items);
             Assert.Equal("Scores", item.Caption);
-            Assert.StartsWith("Scores|", TestApp.CloseDialogs(() => action.DoExecute(item)).Single());
+            string preview = TestApp.CloseDialogs(() => action.DoExecute(item)).Single();
+            Assert.StartsWith("Scores|", preview);
+            Assert.Contains("ReportNumber: S-ANN", preview);
+            Assert.DoesNotContain("S-BOB", preview);
+            Assert.DoesNotContain("S-NONE", preview);
         }
 
         [Fact]
         public void CreditDisputeReportIsListedAndPrintedFromTheClientDetail()
         {
             SaveReport("Dispute letter", typeof(CreditDispute));
+            new CreditDispute(objectSpace.Session) { Client = ann, AccountNumber = "D-ANN" };
+            new CreditDispute(objectSpace.Session) { Client = bob, AccountNumber = "D-BOB" };
+            objectSpace.CommitChanges();
             Frame frame = TestApp.Show(application, application.CreateDetailView(objectSpace, ann));
             SingleChoiceAction action = (SingleChoiceAction)frame.GetController<CreditDisputeDataTypeViewController>().Actions["CreditDisputeDataTypeReportSingleChoiceAction"];
 
             Assert.True(action.Active);
             ChoiceActionItem item = Assert.Single(action.Items);
-            Assert.StartsWith("Dispute letter|", TestApp.CloseDialogs(() => action.DoExecute(item)).Single());
+            string preview = TestApp.CloseDialogs(() => action.DoExecute(item)).Single();
+            Assert.StartsWith("Dispute letter|", preview);
+            Assert.Contains("AccountNumber: D-ANN", preview);
+            Assert.DoesNotContain("D-BOB", preview);
         }
     }
 }

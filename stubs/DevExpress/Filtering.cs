@@ -1,6 +1,6 @@
 // Stand-in for the vendor's criteria language (DevExpress.Data.Filtering): the equality tests this
-// program writes, as text ("Prop = 'text'", "[Prop] = ?") or as BinaryOperator. Only the members
-// this program calls.
+// program writes, as text ("Prop = 'text'", "[Prop] = ?", "[Ref.Prop] = ?") or as BinaryOperator.
+// Only the members this program calls.
 using System;
 using System.Globalization;
 using System.Reflection;
@@ -8,9 +8,9 @@ using System.Text.RegularExpressions;
 
 namespace DevExpress.Data.Filtering {
 	public abstract class CriteriaOperator {
-		static readonly Regex equality = new Regex(@"^\s*\[?(\w+)\]?\s*=\s*(.+?)\s*$");
+		static readonly Regex equality = new Regex(@"^\s*\[?([\w.]+)\]?\s*=\s*(.+?)\s*$");
 
-		/// <summary>Reads "[Prop] = operand"; the operand is '...', {guid}, a number, true/false or ? for the next parameter.</summary>
+		/// <summary>Reads "[Prop] = operand" or "[Ref.Prop] = operand"; the operand is '...', {guid}, a number, true/false or ? for the next parameter.</summary>
 		public static CriteriaOperator Parse(string criteria, params object[] parameters) {
 			Match match = equality.Match(criteria ?? string.Empty);
 			if (!match.Success) throw new FormatException("Cannot parse criteria: " + criteria);
@@ -41,11 +41,18 @@ namespace DevExpress.Data.Filtering {
 			this.value = value;
 		}
 
-		/// <summary>Throws for a property the object's class lacks; an enum compares with its name.</summary>
+		/// <summary>
+		/// Follows a dotted path, where a null reference on the way does not fit; throws for a property
+		/// the object's class lacks; an enum compares with its name.
+		/// </summary>
 		internal override bool Fit(object obj) {
-			PropertyInfo property = obj.GetType().GetProperty(propertyName);
-			if (property == null) throw new InvalidOperationException("Property '" + propertyName + "' not found on " + obj.GetType().FullName);
-			object actual = property.GetValue(obj, null);
+			object actual = obj;
+			foreach (string name in propertyName.Split('.')) {
+				if (actual == null) return false;
+				PropertyInfo property = actual.GetType().GetProperty(name);
+				if (property == null) throw new InvalidOperationException("Property '" + name + "' not found on " + actual.GetType().FullName);
+				actual = property.GetValue(actual, null);
+			}
 			if (actual == null || value == null) return actual == null && value == null;
 			if (actual is Enum && value is string) return actual.ToString() == (string)value;
 			if (IsNumber(actual) && IsNumber(value))

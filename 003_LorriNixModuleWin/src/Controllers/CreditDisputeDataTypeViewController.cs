@@ -85,9 +85,8 @@ namespace LorriNix.Module.Win.Controllers {
 			if (selectedReportData != null) {
 				try {
 					XafReport xtraReport = selectedReportData.LoadXtraReport(objectSpace);
-					// Filters the report to the current object's Oid, so only the record on screen
-					// is printed.
-					xtraReport.FilterString = CriteriaOperator.Parse("[Oid] = ?", (View.CurrentObject as DevExpress.Persistent.BaseImpl.BaseObject).Oid).ToString();
+					// Lists the disputes of the client on screen.
+					xtraReport.FilterString = CriteriaOperator.Parse("[Client.Oid] = ?", (View.CurrentObject as DevExpress.Persistent.BaseImpl.BaseObject).Oid).ToString();
 					xtraReport.ShowPreviewDialog();
 				}
 				finally {

@@ -60,9 +60,9 @@ namespace LorriNix.Module.Win.Controllers {
             if (selectedReportData != null) {
                 try {
                     XafReport xtraReport = selectedReportData.LoadXtraReport(objectSpace);
-                    // Restricts the report to the single selected object by its Oid. The action
+                    // Lists the selected client's scores. The action
                     // requires exactly one selection.
-                    xtraReport.FilterString = CriteriaOperator.Parse("[Oid] = ?", (View.CurrentObject as DevExpress.Persistent.BaseImpl.BaseObject).Oid).ToString();
+                    xtraReport.FilterString = CriteriaOperator.Parse("[Client.Oid] = ?", (View.CurrentObject as DevExpress.Persistent.BaseImpl.BaseObject).Oid).ToString();
                     xtraReport.ShowPreviewDialog();
                 }
                 finally {
