@@ -92,6 +92,21 @@ namespace LorriNix.Tests
         }
 
         [Fact]
+        public void LoadedDisputeKeepsItsStoredFlagsAndDates()
+        {
+            ResultType("Pending");
+            ResultType("Complete");
+            CreditDispute open = new CreditDispute(objectSpace.Session) { Equifax = false };
+            CreditDispute closed = new CreditDispute(objectSpace.Session) { CreditDisputeStatus = new CreditDisputeStatus(objectSpace.Session) { Name = "Complete" } };
+            closed.EqfChangeDate = new DateTime(2026, 1, 2);
+            objectSpace.CommitChanges();
+
+            UnitOfWork other = new UnitOfWork(objectSpace.Session.DataLayer);
+            Assert.False(other.GetObjectByKey<CreditDispute>(open.Oid).Equifax);
+            Assert.Equal(new DateTime(2026, 1, 2), other.GetObjectByKey<CreditDispute>(closed.Oid).EqfChangeDate);
+        }
+
+        [Fact]
         public void SettlementTotalsFollowChargesAndPayment()
         {
             Settlement settlement = new Settlement(objectSpace.Session) { BalanceForwarded = 100, NewCharges = 25, AmountPaid = 40 };

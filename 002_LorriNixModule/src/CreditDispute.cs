@@ -45,6 +45,8 @@ namespace LorriNix.Module {
                 ExperianResult = creditAgencyResultType;
                 TransunionResult = creditAgencyResultType;
                 OtherResult = creditAgencyResultType;
+                // The Pending rule turns the Other flag on; a new dispute goes to the three bureaus only.
+                Other = false;
             }
             // Likewise the status stays null when no status named "Sent" exists.
             CreditDisputeStatus creditDisputeStatusTmp = Session.FindObject<CreditDisputeStatus>(new BinaryOperator("Name","Sent"));
@@ -55,10 +57,11 @@ namespace LorriNix.Module {
         /// <summary>
         /// Keeps the agency flags, change dates and results consistent with each other as
         /// properties change; the rules below run on every property change, including those made by
-        /// this method itself.
+        /// this method itself, but not while a stored dispute is loaded.
         /// </summary>
         protected override void OnChanged(string propertyName, object oldValue, object newValue) {
             base.OnChanged(propertyName, oldValue, newValue);
+            if (IsLoading) return;
 
 
             // Turning an agency flag on fills in that agency's address only when none is set yet,

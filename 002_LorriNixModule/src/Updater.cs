@@ -705,10 +705,12 @@ namespace LorriNix.Module {
                 // name passed to CreateReport must match an embedded file exactly, including
                 // spaces and case. A name with no matching resource gives a null stream to
                 // LoadLayout.
-                xafReport.LoadLayout(GetType().Assembly.GetManifestResourceStream("LorriNix.Module.Reports." + reportName + ".repx"));
+                using (System.IO.Stream layout = GetType().Assembly.GetManifestResourceStream("LorriNix.Module.Reports." + reportName + ".repx"))
+                    xafReport.LoadLayout(layout);
                 // The layout is serialized into the ReportData record before the record is saved,
                 // so the stored row carries the loaded layout.
                 report.SaveXtraReport(xafReport);
+                xafReport.ObjectSpace.Dispose();
                 report.Save();
             }
         }

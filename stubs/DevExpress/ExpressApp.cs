@@ -156,13 +156,14 @@ namespace DevExpress.ExpressApp {
 	}
 
 	/// <summary>A unit of work over the store, as the views and controllers see it.</summary>
-	public class ObjectSpace {
+	public class ObjectSpace : IDisposable {
 		public ObjectSpace(UnitOfWork unitOfWork, ITypesInfo typesInfo) { Session = unitOfWork; }
 		public Session Session { get; }
 		public void CommitChanges() { ((UnitOfWork)Session).CommitChanges(); }
 		/// <summary>The stored objects of the type and the ones made here and not yet committed.</summary>
 		public IList CreateCollection(Type objectType) { return Session.Query(objectType); }
 		public object CreateObject(Type type) { return Activator.CreateInstance(type, Session); }
+		public void Dispose() { Session.Dispose(); }
 	}
 
 	public abstract class CollectionSourceBase {

@@ -98,7 +98,7 @@ namespace DevExpress.Xpo {
 		}
 	}
 
-	public class Session {
+	public class Session : IDisposable {
 		readonly Dictionary<object, PersistentBase> objects = new Dictionary<object, PersistentBase>();
 		readonly List<PersistentBase> saved = new List<PersistentBase>();
 		internal readonly List<PersistentBase> Changed = new List<PersistentBase>();
@@ -172,6 +172,13 @@ namespace DevExpress.Xpo {
 			if (!saved.Contains(obj)) saved.Add(obj);
 		}
 
+		/// <summary>Lets go of the session's objects.</summary>
+		public void Dispose() {
+			objects.Clear();
+			saved.Clear();
+			Changed.Clear();
+		}
+
 		/// <summary>Stores every object that was saved in this session.</summary>
 		public virtual void CommitTransaction() {
 			Store.Committing?.Invoke(this, saved.ToList());
@@ -204,7 +211,8 @@ namespace DevExpress.Xpo {
 			}
 		}
 		public Session Session { get; }
-		internal bool IsLoading;
+		/// <summary>True while the session sets a loaded object's stored values.</summary>
+		public bool IsLoading { get; internal set; }
 		internal abstract object Key { get; }
 		internal abstract void InitKey();
 
@@ -215,17 +223,18 @@ namespace DevExpress.Xpo {
 
 		public void Save() { Session.Save(this); }
 
+		/// <summary>Runs on every change, also while the object is loaded; only a change made after loading marks it changed.</summary>
 		protected virtual void OnChanged(string propertyName, object oldValue, object newValue) {
 			if (!IsLoading && !Session.Changed.Contains(this)) Session.Changed.Add(this);
 		}
 		protected void OnChanged(string propertyName) {
-			if (!IsLoading) OnChanged(propertyName, null, null);
+			OnChanged(propertyName, null, null);
 		}
 		protected bool SetPropertyValue<T>(string propertyName, ref T propertyValueHolder, T newValue) {
 			if (EqualityComparer<T>.Default.Equals(propertyValueHolder, newValue)) return false;
 			T oldValue = propertyValueHolder;
 			propertyValueHolder = newValue;
-			if (!IsLoading) OnChanged(propertyName, oldValue, newValue);
+			OnChanged(propertyName, oldValue, newValue);
 			return true;
 		}
 
