@@ -85,8 +85,7 @@ namespace LorriNix.Tests
 
             List<string> messages = TestApp.CloseDialogs(action.DoExecute);
 
-            Assert.Equal(2, messages.Count);
-            Assert.Contains("marked as printed", messages[0]);
+            Assert.Contains("marked as printed", Assert.Single(messages));
             List<CreditDispute> disputes = Committed(application);
             Assert.All(disputes, d => Assert.True((DateTime.Now - d.DatePrinted).TotalMinutes < 1));
             Assert.All(disputes, d => Assert.Equal(d.DatePrinted.AddDays(30), d.FollowUpDate));

@@ -12,7 +12,7 @@ using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 
 namespace DevExpress.ExpressApp.Reports {
-	public class XafReport {
+	public class XafReport : System.ComponentModel.Component {
 		public string ReportName { get; set; }
 		public Type DataType { get; set; }
 		public ObjectSpace ObjectSpace { get; set; }

@@ -61,7 +61,7 @@ namespace LorriNix.Module.Win.Controllers {
 
         protected override void OnActivated() {
             base.OnActivated();
-            ObjectSpace objectSpace = Application.CreateObjectSpace();
+            using ObjectSpace objectSpace = Application.CreateObjectSpace();
             ClientDataTypeReportSingleChoiceAction.Items.Clear();
 
             // BeginUpdate/EndUpdate batch the item changes into one refresh; finally keeps updates
@@ -92,7 +92,7 @@ namespace LorriNix.Module.Win.Controllers {
                 ((BaseObject)this.View.CurrentObject).Save();
                 ((BaseObject)this.View.CurrentObject).Session.CommitTransaction();
             }
-            ObjectSpace objectSpace = Application.CreateObjectSpace();
+            using ObjectSpace objectSpace = Application.CreateObjectSpace();
             // The item's Data holds the report's Oid from OnActivated, so the cast to int holds
             // only while ReportData keys are ints; a fresh object space loads the report apart
             // from the view's own.
@@ -100,7 +100,7 @@ namespace LorriNix.Module.Win.Controllers {
 
             if (reportData != null) {
                 try {
-                    XafReport report = reportData.LoadXtraReport(objectSpace);
+                    using XafReport report = reportData.LoadXtraReport(objectSpace);
                     // The filter limits the report to the one customer on screen; the action
                     // requires a single selected Client, so the current object is expected to be
                     // present.

@@ -45,7 +45,7 @@ namespace LorriNix.Module.Win.Controllers {
 		protected override void OnActivated() {
 			base.OnActivated();
 
-			ObjectSpace objectSpace = Application.CreateObjectSpace();
+			using ObjectSpace objectSpace = Application.CreateObjectSpace();
 
 			CreditDisputeDataTypeReportSingleChoiceAction.Items.Clear();
 			CreditDisputeDataTypeReportSingleChoiceAction.BeginUpdate();
@@ -79,12 +79,12 @@ namespace LorriNix.Module.Win.Controllers {
 				((DevExpress.Persistent.BaseImpl.BaseObject)View.CurrentObject).Session.CommitTransaction();
 			}
 
-			ObjectSpace objectSpace = Application.CreateObjectSpace();
+			using ObjectSpace objectSpace = Application.CreateObjectSpace();
 
 			ReportData selectedReportData = objectSpace.Session.GetObjectByKey<ReportData>((int)e.SelectedChoiceActionItem.Data);
 			if (selectedReportData != null) {
 				try {
-					XafReport xtraReport = selectedReportData.LoadXtraReport(objectSpace);
+					using XafReport xtraReport = selectedReportData.LoadXtraReport(objectSpace);
 					// Lists the disputes of the client on screen.
 					xtraReport.FilterString = CriteriaOperator.Parse("[Client.Oid] = ?", (View.CurrentObject as DevExpress.Persistent.BaseImpl.BaseObject).Oid).ToString();
 					xtraReport.ShowPreviewDialog();

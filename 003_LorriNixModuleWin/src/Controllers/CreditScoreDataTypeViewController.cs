@@ -22,7 +22,7 @@ namespace LorriNix.Module.Win.Controllers {
 
             // A separate object space is used here so that loading report definitions stays out of
             // the view's own session.
-            ObjectSpace objectSpace = Application.CreateObjectSpace();
+            using ObjectSpace objectSpace = Application.CreateObjectSpace();
 
             CreditScoreDataTypeReportSingleChoiceAction.Items.Clear();
             CreditScoreDataTypeReportSingleChoiceAction.BeginUpdate();
@@ -54,12 +54,12 @@ namespace LorriNix.Module.Win.Controllers {
                 ((DevExpress.Persistent.BaseImpl.BaseObject)View.CurrentObject).Session.CommitTransaction();
             }
 
-            ObjectSpace objectSpace = Application.CreateObjectSpace();
+            using ObjectSpace objectSpace = Application.CreateObjectSpace();
 
             ReportData selectedReportData = objectSpace.Session.GetObjectByKey<ReportData>((int)e.SelectedChoiceActionItem.Data);
             if (selectedReportData != null) {
                 try {
-                    XafReport xtraReport = selectedReportData.LoadXtraReport(objectSpace);
+                    using XafReport xtraReport = selectedReportData.LoadXtraReport(objectSpace);
                     // Lists the selected client's scores. The action
                     // requires exactly one selection.
                     xtraReport.FilterString = CriteriaOperator.Parse("[Client.Oid] = ?", (View.CurrentObject as DevExpress.Persistent.BaseImpl.BaseObject).Oid).ToString();

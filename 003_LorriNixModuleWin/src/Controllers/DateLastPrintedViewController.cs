@@ -80,9 +80,6 @@ namespace LorriNix.Module.Win.Controllers {
 
 					selectedDispute.Save();
 
-					// This message is shown once per selected dispute, inside the loop.
-					XtraMessageBox.Show("The selected dispute(s) are now marked as printed" + @"\n" + " A follow up event has been created.", "Saved" + "!", MessageBoxButtons.OK, MessageBoxIcon.Information);
-
 					// Commits the session of the current object, which persists the dispute and
 					// event changes if they share that session.
 					if (View.CurrentObject is BaseObject) {
@@ -91,6 +88,9 @@ namespace LorriNix.Module.Win.Controllers {
 					}
 				}
 			}
+			// One message for all the selected disputes, once they are committed.
+			if (e.SelectedObjects.Count > 0)
+				XtraMessageBox.Show("The selected dispute(s) are now marked as printed" + "\n" + " A follow up event has been created.", "Saved" + "!", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 	}
 }
