@@ -117,15 +117,15 @@ namespace LorriNix.Module {
                 status_pendingReview.Save();
             }
 
-            CreditDisputeStatus status_farud = Session.FindObject<CreditDisputeStatus>(
+            CreditDisputeStatus status_fraud = Session.FindObject<CreditDisputeStatus>(
                 new DevExpress.Data.Filtering.BinaryOperator("Name", "Fraud"));
-            if (status_farud == null)
+            if (status_fraud == null)
             {
-                status_farud = new CreditDisputeStatus(Session);
-                status_farud.Name = "Fraud";
-                status_farud.Description = "Fraud";
-                status_farud.Number = 800;
-                status_farud.Save();
+                status_fraud = new CreditDisputeStatus(Session);
+                status_fraud.Name = "Fraud";
+                status_fraud.Description = "Fraud";
+                status_fraud.Number = 800;
+                status_fraud.Save();
             }
 
             CreditDisputeStatus status_archived = Session.FindObject<CreditDisputeStatus>(

@@ -18,10 +18,10 @@ namespace LorriNix.Module.Win.Controllers {
         }
 		private void ClientLimitViewController_Activated(object sender, EventArgs e) {
 			NewObjectViewController controller = Frame.GetController<NewObjectViewController>();
-			controller.ObjectCreating += new  EventHandler<ObjectCreatingEventArgs>(fcontrol_ObjectCreating);
+			controller.ObjectCreating += new  EventHandler<ObjectCreatingEventArgs>(controller_ObjectCreating);
 		}
 
-		private void fcontrol_ObjectCreating(object sender, ObjectCreatingEventArgs e) {
+		private void controller_ObjectCreating(object sender, ObjectCreatingEventArgs e) {
 			// Uses >= so that with a limit of 50 and 50 existing clients the 51st is refused. The
 			// count is loaded from this view's object space, so unsaved clients there are counted
 			// too.

@@ -35,7 +35,7 @@ namespace LorriNix.Module.Win.Controllers {
 			this.SetStatusAction.PaintStyle = DevExpress.ExpressApp.Templates.ActionItemPaintStyle.CaptionAndImage;
 			this.SetStatusAction.TargetObjectType = typeof(CreditDispute);
 			this.SetStatusAction.ToolTip = "Set the status of the selected credit disputes.";
-			this.SetStatusAction.Execute += new DevExpress.ExpressApp.Actions.SingleChoiceActionExecuteEventHandler(this.SetPriorityAction_Execute);
+			this.SetStatusAction.Execute += new DevExpress.ExpressApp.Actions.SingleChoiceActionExecuteEventHandler(this.SetStatusAction_Execute);
 			// 
 			// SetCreditDisputeStatusViewController
 			// 
@@ -63,7 +63,7 @@ namespace LorriNix.Module.Win.Controllers {
 
 		}
 
-		private void SetPriorityAction_Execute(object sender, DevExpress.ExpressApp.Actions.SingleChoiceActionExecuteEventArgs args) {
+		private void SetStatusAction_Execute(object sender, DevExpress.ExpressApp.Actions.SingleChoiceActionExecuteEventArgs args) {
 			// Copies the selection first, so changing a status inside the loop cannot disturb the
 			// enumeration.
 			ArrayList objectsToProcess = new ArrayList(args.SelectedObjects);

@@ -72,7 +72,7 @@ namespace LorriNix.Module.Win.Controllers
             CollectionSourceBase css = new CollectionSource(os, typeof(ClientEvent));
             int countexported = 0; 
             Microsoft.Office.Interop.Outlook.Application Outlook = new ApplicationClass();
-            Microsoft.Office.Interop.Outlook.MAPIFolder Calender = Outlook.Session.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderCalendar);
+            Microsoft.Office.Interop.Outlook.MAPIFolder Calendar = Outlook.Session.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderCalendar);
             foreach (object o in css.Collection)
 			      {
 				      ClientEvent ce = (ClientEvent)o;
@@ -81,7 +81,7 @@ namespace LorriNix.Module.Win.Controllers
 				      // lookup throws, the link is cleared and a new appointment is created.
 				      if (ce.OutlookEntryId != null)
 				      {
-					      try { outlookreturn = Calender.Session.GetItemFromID(ce.OutlookEntryId, Missing.Value); }
+					      try { outlookreturn = Calendar.Session.GetItemFromID(ce.OutlookEntryId, Missing.Value); }
                 catch (System.Exception) { ce.OutlookEntryId = null;  }
 				      }	
 				      AppointmentItem Appointment;
@@ -91,7 +91,7 @@ namespace LorriNix.Module.Win.Controllers
 				      }
 				      else
 				      {
-                Appointment = (AppointmentItem)Calender.Items.Add(OlItemType.olAppointmentItem);
+                Appointment = (AppointmentItem)Calendar.Items.Add(OlItemType.olAppointmentItem);
 				      }
 				      Appointment.Start = ce.StartOn;
 				      Appointment.End = ce.EndOn;
