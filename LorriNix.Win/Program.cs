@@ -400,10 +400,9 @@ namespace LorriNix.Win
 		private static void winApplication_CreateCustomTemplate(object sender, CreateCustomTemplateEventArgs e)
 		{
 			// Applying the MainForm and IFrameTemplate templates, which are MDI-compatible, instead of the default FormWithTabs and Tabbed MDI template.
-			TemplateContext context = e.Context;
 			// Only the application window is replaced; every other template context keeps the
 			// default.
-			if (context.Name == TemplateContext.ApplicationWindow.Name)
+			if (e.Context.Name == TemplateContext.ApplicationWindow.Name)
 			{
 				e.Template = new DevExpress.ExpressApp.Win.CustomTemplates.MainForm();
 			}

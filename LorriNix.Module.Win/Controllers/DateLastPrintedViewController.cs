@@ -90,7 +90,7 @@ namespace LorriNix.Module.Win.Controllers {
 			}
 			// One message for all the selected disputes, once they are committed.
 			if (e.SelectedObjects.Count > 0)
-				XtraMessageBox.Show("The selected dispute(s) are now marked as printed" + "\n" + " A follow up event has been created.", "Saved" + "!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				XtraMessageBox.Show("The selected dispute(s) are now marked as printed\n A follow up event has been created.", "Saved!", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 	}
 }
